@@ -1,0 +1,69 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class BallScript : MonoBehaviour
+{
+    GameObject dog;
+    // Start is called before the first frame update
+    void Start()
+    {
+        dog = GameObject.Find("dog");
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        transform.Translate(0, -2f *Time.deltaTime, 0);
+        if(transform.position.y < -5)
+        {
+            Destroy(gameObject);
+        }
+        Vector2 pintPos = transform.position;
+        Vector2 dogRandomPos = dog.transform.position;
+        int dogRandomId = Random.Range(1, 4);
+        float pintFloat = (pintPos - dogRandomPos).magnitude;
+        float pintXfloat = 0.5f;
+        float pintYfloat = 1;
+        if (pintFloat < pintXfloat + pintYfloat)
+        {
+            if (gameObject.tag == "Ball")
+            {
+                Destroy(gameObject);
+                GameDirector.clearNum++;
+
+                switch (dogRandomId)
+                {
+                    case 1:
+                        dog.GetComponent<Image>().sprite = Resources.Load<Sprite>("balldog11");
+                        break;
+                    case 2:
+                        dog.GetComponent<Image>().sprite = Resources.Load<Sprite>("balldog12");
+                        break;
+                    case 3:
+                        dog.GetComponent<Image>().sprite = Resources.Load<Sprite>("balldog13");
+                        break;
+                }
+            }
+            else
+            {
+                Destroy(gameObject);
+                GameDirector.clearNum--;
+
+                switch (dogRandomId)
+                {
+                    case 1:
+                        dog.GetComponent<Image>().sprite = Resources.Load<Sprite>("balldog21");
+                        break;
+                    case 2:
+                        dog.GetComponent<Image>().sprite = Resources.Load<Sprite>("balldog22");
+                        break;
+                    case 3:
+                        dog.GetComponent<Image>().sprite = Resources.Load<Sprite>("balldog23");
+                        break;
+                }
+            }
+
+        }
+
+    }
+}

@@ -1,0 +1,8 @@
+/*
+ * An attribute whose constructor takes a type and discards it, storing nothing.
+ */
+using System;
+ 
+public sealed class MonoPInvokeCallbackAttribute : System.Attribute {
+	public MonoPInvokeCallbackAttribute (System.Type type) {}
+}
