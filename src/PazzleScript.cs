@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class PazzleScript : MonoBehaviour
+{
+    public static int QuizStage;
+    public static bool nWordFlag;
+}
