@@ -65,7 +65,7 @@ public class GameManager : MonoBehaviour
 
     void Start()
     {
-        stageLevel = PlayerPrefs.GetInt("clearLevel", 1);
+        stageLevel = PlayerPrefs.GetInt("stageLevel", 1);
         DisplayGameStart(SubButtonController.stageNo);
         bigKeyFlag = false;
     }
