@@ -67,7 +67,7 @@ namespace UnityEngine
             return (T)AddComponent(typeof(T));
         }
 
-        Component AddComponent(Type type)
+        public Component AddComponent(Type type)
         {
             var component = (Component)Activator.CreateInstance(type);
             Attach(component);
