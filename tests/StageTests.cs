@@ -146,11 +146,11 @@ public class StageTests
     }
 
     [Theory]
-    [InlineData("GameOverAction", "+nonObject", "-nonObject +videoObject -imageOverBase", "seBuruClip gameOverClip")]
-    [InlineData("GameOverAction2", "", "-imageOverBase +messageText", "")]
-    [InlineData("GameOverAction3", "-nonObject +nonObject2 -videoObject", "-nonObject2 +videoObject -imageOverBase", "seBuruClip gameOverClip")]
-    [InlineData("GameOverAction4", "-nonObject +activeObject +nonObject2", "-nonObject2 +videoObject -imageOverBase", "seBuruClip gameOverClip")]
-    public void GameOverActionsEndOnTheGameOverScreen(string action, string atOnce, string afterFirst, string clips)
+    [InlineData("GameOverAction", "+nonObject", "-nonObject +videoObject -imageOverBase", "+imageOverBase", "seBuruClip gameOverClip")]
+    [InlineData("GameOverAction2", "", "-imageOverBase +messageText", "+imageOverBase -messageText", "")]
+    [InlineData("GameOverAction3", "-nonObject +nonObject2 -videoObject", "-nonObject2 +videoObject -imageOverBase", "+imageOverBase", "seBuruClip gameOverClip")]
+    [InlineData("GameOverAction4", "-nonObject +activeObject +nonObject2", "-nonObject2 +videoObject -imageOverBase", "+imageOverBase", "seBuruClip gameOverClip")]
+    public void GameOverActionsEndOnTheGameOverScreen(string action, string atOnce, string afterFirst, string afterSecond, string clips)
     {
         NewScene();
         SubButtonController.stageNo = 4;
@@ -164,7 +164,7 @@ public class StageTests
         Engine.Run(1f);
         Expect(afterFirst);
         Engine.Run(1f);
-        Expect("+imageOverBase");
+        Expect(afterSecond);
         Assert.Equal("stage4", over.stageText.text);
         Assert.Equal(clips, Clips(over));
     }
