@@ -43,18 +43,18 @@ public class MiniGameTests
     [Fact]
     public void BallAddsBuruTakesAwayAndTwentyEndsTheGame()
     {
-        GameDirector director = BallGame();
-        Drop(director, "ball");
+        var generator = BallGame().BallGenerator.GetComponent<BallGenerator>();
+        Drop(generator.ballPrefab);
         Assert.Equal(1, GameDirector.clearNum);
         Assert.Matches("^balldog1[123]$", Find<Image>("dog").sprite.name);
         Assert.Null(GameObject.Find("ball"));
 
-        Drop(director, "buru");
+        Drop(generator.buruPrefab);
         Assert.Equal(0, GameDirector.clearNum);
         Assert.Matches("^balldog2[123]$", Find<Image>("dog").sprite.name);
 
         GameDirector.clearNum = 19;
-        Drop(director, "ball");
+        Drop(generator.ballPrefab);
         Expect("+getDialog -ballGenerator -gameDirector");
         Engine.Run(3f);
         Assert.Equal(20, GameDirector.clearNum);
@@ -62,10 +62,9 @@ public class MiniGameTests
     }
 
     // One ball or buru right at the dog.
-    static void Drop(GameDirector director, string prefab)
+    static void Drop(GameObject prefab)
     {
-        var generator = director.BallGenerator.GetComponent<BallGenerator>();
-        Object.Instantiate(prefab == "ball" ? generator.ballPrefab : generator.buruPrefab).transform.position = new Vector3(0, -3, 0);
+        Object.Instantiate(prefab).transform.position = new Vector3(0, -3, 0);
         Engine.Run(0.04f);
     }
 

@@ -81,8 +81,9 @@ static class Play
         GameObject panel = Make("panel", true, null, typeof(RectTransform));
         GameObject item = Make("item", true, panel, typeof(RectTransform), typeof(Image));
         item.transform.localPosition = new Vector3(-200, 0, 0);
-        Make("target", true, null, typeof(RectTransform)).tag = targetTag;
-        GameObject.Find("target").transform.position = new Vector3(200, 0, 0);
+        GameObject target = Make("target", true, null, typeof(RectTransform));
+        target.tag = targetTag;
+        target.transform.position = new Vector3(200, 0, 0);
         var dragged = (MonoBehaviour)item.AddComponent(script);
         script.GetField("tabName").SetValue(dragged, "Target");
         return dragged;
