@@ -61,9 +61,10 @@ public static class Program
         Console.WriteLine("   shown: " + string.Join(" ", shown.Where(name => GameObject.Find(name))));
         foreach (string name in new[] { "messageText", "stageText", "hintText", "clearStageText" })
         {
-            if (GameObject.Find(name))
+            GameObject text = GameObject.Find(name);
+            if (text)
             {
-                Console.WriteLine($"   {name}: {GameObject.Find(name).GetComponent<Text>().text}");
+                Console.WriteLine($"   {name}: {text.GetComponent<Text>().text}");
             }
         }
         if (GameObject.Find("menuActive"))
@@ -71,9 +72,10 @@ public static class Program
             var unlocked = Enumerable.Range(1, 20).Where(n => n == 1 || !GameObject.Find($"buttonNon{n:00}"));
             Console.WriteLine("   unlocked stages: " + string.Join(" ", unlocked));
         }
-        if (GameObject.Find("panelWalls"))
+        GameObject walls = GameObject.Find("panelWalls");
+        if (walls)
         {
-            Console.WriteLine("   walls panel at: " + GameObject.Find("panelWalls").transform.localPosition);
+            Console.WriteLine("   walls panel at: " + walls.transform.localPosition);
         }
     }
 }
