@@ -1,8 +1,8 @@
 /*
  * Toggles global mute through a pair of buttons and saves the choice in PlayerPrefs under
- * SoundState, where 0 means sound on and 1 means muted. Start reads the saved state and shows the
- * matching button. PushAudioMuted reads it again, flips the volume, swaps the visible buttons and
- * saves the opposite value.
+ * SoundState, where 0 means sound on and 1 means muted. Start reads the saved state, sets the
+ * volume to match it and shows the matching button. PushAudioMuted reads it again, flips the
+ * volume, swaps the visible buttons and saves the opposite value.
  */
 using UnityEngine;
 
@@ -16,9 +16,11 @@ public class AudioSourceChanged : MonoBehaviour {
         soundFlag = PlayerPrefs.GetInt("SoundState", 0);
         if (soundFlag == 0)
         {
+            AudioListener.volume = 1f;
             soundButton.SetActive(true);
         }
         else {
+            AudioListener.volume = 0f;
             soundButton2.SetActive(true);
         }
     }

@@ -151,8 +151,10 @@ public class ShowTests
         Find<AudioSourceChanged>("sound").PushAudioMuted();
         Assert.Equal(0f, AudioListener.volume);
         Expect("-soundButton +soundButton2");
+        AudioListener.volume = 1f;
         SceneManager.LoadScene("TitleScene");
         Frame();
+        Assert.Equal(0f, AudioListener.volume);
         Expect("-soundButton +soundButton2");
         Find<AudioSourceChanged>("sound").PushAudioMuted();
         Assert.Equal(1f, AudioListener.volume);
