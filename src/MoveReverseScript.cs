@@ -25,10 +25,8 @@ public class MoveReverseScript : MonoBehaviour
         {
             if (m_pos.x > xPosition)
             {
-                // The position is set before the step, so moving from x 100 toward xPosition 0
-                // stops at 10.
-                transform.localPosition = m_pos;
                 m_pos.x -= 30;
+                transform.localPosition = m_pos;
             }
         }
     }

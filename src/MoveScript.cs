@@ -24,10 +24,8 @@ public class MoveScript : MonoBehaviour
         {
             if (m_pos.x < xPosition)
             {
-                // The position is set before the step, so moving from x 0 toward xPosition 100
-                // stops at 90.
-                transform.localPosition = m_pos;
                 m_pos.x += 30;
+                transform.localPosition = m_pos;
             }
         }
     }

@@ -119,9 +119,9 @@ public class ShowTests
         Add<AnimaScript>().anim = animation;
         var move = Add<MoveScript>();
         move.timeOut = 0.5f;
-        move.xPosition = 100f;
+        move.xPosition = 90f;
         var back = Add<MoveReverseScript>();
-        back.transform.localPosition = new Vector3(100, 0, 0);
+        back.transform.localPosition = new Vector3(90, 0, 0);
         back.timeOut = 0.5f;
 
         Engine.Run(1f);
@@ -130,7 +130,7 @@ public class ShowTests
         Assert.Equal(-2f, walkers.walkL.transform.position.x, 1);
         Expect("+walkR -walkL +food -foodToBuru");
         Assert.Equal(90f, move.transform.localPosition.x);
-        Assert.Equal(10f, back.transform.localPosition.x);
+        Assert.Equal(0f, back.transform.localPosition.x);
         Engine.Run(1.2f);
         Expect("-walkR +walkL -food +foodToBuru");
     }
