@@ -33,7 +33,7 @@ public class CollisionClearScript : MonoBehaviour
     public void CollisionClear()
     {
         StartCoroutine("CollisionClearCoroutin");
-        PlayerPrefs.SetInt("stageLevel", GameManager.stageLevel++);
+        PlayerPrefs.SetInt("stageLevel", ++GameManager.stageLevel);
     }
 
     IEnumerator CollisionClearCoroutin()

@@ -77,7 +77,7 @@ public class MessageDialog : MonoBehaviour
         // Coroutines are started by name, so renaming a coroutine method without updating this
         // string stops it from running.
         StartCoroutine("ClearCoroutinSimple");
-        PlayerPrefs.SetInt("stageLevel", GameManager.stageLevel++);
+        PlayerPrefs.SetInt("stageLevel", ++GameManager.stageLevel);
     }
     private IEnumerator ClearCoroutinSimple()
     {
@@ -170,7 +170,7 @@ public class MessageDialog : MonoBehaviour
     public void PushButtonClear2()
     {
         StartCoroutine("ClearCoroutin2");
-        PlayerPrefs.SetInt("stageLevel", GameManager.stageLevel++);
+        PlayerPrefs.SetInt("stageLevel", ++GameManager.stageLevel);
     }
     private IEnumerator ClearCoroutin2()
     {

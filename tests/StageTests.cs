@@ -51,7 +51,7 @@ public class StageTests
     }
 
     [Fact]
-    public void ClearUnlocksTheNextStageAndKeepsTheLevel()
+    public void ClearUnlocksTheNextStageAndRaisesTheLevel()
     {
         NewScene();
         SubButtonController.stageNo = 1;
@@ -66,11 +66,12 @@ public class StageTests
         Assert.Equal("stage1", Find<Text>("clearStageText").text);
         Assert.Equal(2, SubButtonController.stageNo);
         Assert.Equal(2, PlayerPrefs.GetInt("ClearNo", 1));
+        Assert.Equal(5, PlayerPrefs.GetInt("stageLevel", 1));
 
         Find<GameManager>("gameManager").DisplayGameNext(dialog.imageclear);
         Frame();
         Expect("+stage02 -stage01");
-        Assert.Equal(4, GameManager.stageLevel);
+        Assert.Equal(5, GameManager.stageLevel);
         SceneManager.LoadScene("MenuScene");
         Frame();
         Expect("-buttonNon02 +buttonNon03");
@@ -100,6 +101,8 @@ public class StageTests
         Assert.Equal("stage2", dialog.stageText.text);
         Assert.Equal(3, SubButtonController.stageNo);
         Assert.Equal(5, PlayerPrefs.GetInt("ClearNo", 1));
+        // Only PushButtonClear2 saves the level, and then the raised one.
+        Assert.Equal(GameManager.stageLevel, PlayerPrefs.GetInt("stageLevel", GameManager.stageLevel));
     }
 
     [Fact]
@@ -118,7 +121,7 @@ public class StageTests
         clear.dog.transform.position = Vector3.zero;
         Frame();
         Expect("-dog -food -floors +videofood -imageclear");
-        Assert.Equal(3, PlayerPrefs.GetInt("stageLevel", 1));
+        Assert.Equal(4, PlayerPrefs.GetInt("stageLevel", 1));
         Engine.Run(1f);
         Expect("+imageclear");
         Assert.Equal("stage15", clear.stageText.text);
