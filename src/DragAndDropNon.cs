@@ -55,6 +55,7 @@ public class DragAndDropNon : MonoBehaviour, IDragHandler, IBeginDragHandler, IE
             {
                 voiceMessageText.text = message;
                 voiceMessage.SetActive(true);
+                CancelInvoke("DisplayMessage");
                 Invoke("DisplayMessage", 1.5f);
                 var localPosition = GetLocalPosition(eventData.position);
                 rectTransform.anchoredPosition = localPosition;

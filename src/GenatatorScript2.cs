@@ -25,7 +25,7 @@ public class GenatatorScript2 : MonoBehaviour {
         }else{
             if (pos1.y < -0.4) {
 
-                if (GameManager.bigKeyFlag) {
+                if (GameManager.bigKeyFlag && !bigKeyUnit.activeSelf && !bigKeyUnit2.activeSelf) {
                     bigKeyUnit.SetActive(true);
                     Invoke("BigKeyActiveDelay", 2.0f);
                     brushSlide.transform.position = new Vector3 (0.0f, pos1.y + (dx * Time.deltaTime), 0);

@@ -202,6 +202,11 @@ namespace UnityEngine
         {
             Engine.invokes.Add(new Engine.Pending { owner = this, method = methodName, due = Time.time + time });
         }
+
+        public void CancelInvoke(string methodName)
+        {
+            Engine.invokes.RemoveAll(p => p.owner == this && p.method == methodName);
+        }
     }
 
     // No rotation or scale: a position is the parents' positions added to the local one.
