@@ -18,13 +18,13 @@ public class BallScript : MonoBehaviour
         {
             Destroy(gameObject);
         }
-        Vector2 pintPos = transform.position;
-        Vector2 dogRandomPos = dog.transform.position;
+        Vector2 ballPos = transform.position;
+        Vector2 dogPos = dog.transform.position;
         int dogRandomId = Random.Range(1, 4);
-        float pintFloat = (pintPos - dogRandomPos).magnitude;
-        float pintXfloat = 0.5f;
-        float pintYfloat = 1;
-        if (pintFloat < pintXfloat + pintYfloat)
+        float distance = (ballPos - dogPos).magnitude;
+        float ballRadius = 0.5f;
+        float dogRadius = 1;
+        if (distance < ballRadius + dogRadius)
         {
             if (gameObject.tag == "Ball")
             {
