@@ -28,14 +28,14 @@ public class BallGenerator : MonoBehaviour
     {
         // Range(0, 5) gives 0 to 4, so buruPrefab is picked one time in five. The value is drawn
         // every frame but used only when an object spawns.
-        int a = Random.Range(0, 5);
+        int pick = Random.Range(0, 5);
         delta += Time.deltaTime;
         if (delta > span)
         {
             // Resetting to zero drops any time past span, so each interval runs slightly longer
             // than a second.
             delta = 0;
-            if (a != 0)
+            if (pick != 0)
             {
                 changePrefab = ballPrefab;
             }
@@ -45,8 +45,8 @@ public class BallGenerator : MonoBehaviour
             }
             GameObject go = Instantiate(changePrefab);
             // The integer overload excludes the maximum, so x is one of -2 to 2.
-            int i = Random.Range(-2, 3);
-            go.transform.position = new Vector3(i, 7, 0);
+            int px = Random.Range(-2, 3);
+            go.transform.position = new Vector3(px, 7, 0);
         }
     }
 }
