@@ -20,7 +20,7 @@ public class CalenderScript : MonoBehaviour
 
         upText.text = month.ToString() + "月";
         centerText.text = day.ToString();
-        downText.text = week.ToString();
+        downText.text = week;
 
     }
 

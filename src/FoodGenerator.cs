@@ -18,7 +18,7 @@ public class FoodGenerator : MonoBehaviour
         if (this.delta > this.span)
         {
             this.delta = 0;
-            GameObject go = Instantiate(foodPrefab) as GameObject;
+            GameObject go = Instantiate(foodPrefab);
             int px = Random.Range(-2, 3);
             go.transform.position = new Vector3(px, 7, 0);
         }

@@ -33,7 +33,7 @@ public class MiniGameTests
         BallGame();
 
         Engine.Run(1.1f);
-        Assert.InRange(((GameObject)GameObject.Find("ball") ?? GameObject.Find("buru")).transform.position.y, 6.5f, 7f);
+        Assert.InRange((GameObject.Find("ball") ?? GameObject.Find("buru")).transform.position.y, 6.5f, 7f);
         Engine.Run(20f);
         Assert.Equal(GameDirector.clearNum.ToString(), Find<Text>("ScoreNum").text);
         Assert.Equal(2, GameDirector.clearNum);
