@@ -28,8 +28,6 @@ public class JumpScript : MonoBehaviour {
 
     public void JumpDog() {
 
-        var pos1 = dog.transform.position;
-
         float x = Random.Range(-1.0f,1.0f);
 
         if (lowJump) {
